@@ -66,11 +66,11 @@ namespace Sosukun
 			long i;
 			int count = 0;
 			exectime = System.Environment.TickCount;
-			for(i = 0; i <= num; i++)
+			for(i = 1; i <= num; i++)
 			{
-				if(CheckPrime(i) != true)
+				if((num % i) == 0)
 				{
-					Console.WriteLine(num + " X " + i);	// Displays in factorize and multiplication.
+					Console.WriteLine((num / i) + " X " + i);	// Displays in factorize and multiplication.
 					count++;
 				}
 			}
